@@ -28,6 +28,7 @@ public class cSelect : MonoBehaviour
 
 			wkKey = "CONS_SEIKAI_FLAG" + i;
 			intSeikaiFlag[i] = PlayerPrefs.GetInt(wkKey);
+			SeikaiButton(i);
 			if (i < 9)
 			{
 				SeikaiButtonInteractable(i);
