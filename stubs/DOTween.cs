@@ -1,0 +1,4 @@
+// DOTween の代わり（スタンドイン）: スクリプトは using DG.Tweening; だけで、何も呼ばないので名前空間だけ
+namespace DG.Tweening
+{
+}
