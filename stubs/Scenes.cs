@@ -8,7 +8,7 @@ using UnityEngine.UI;
 public static class Scenes
 {
 	//ステージ 1～8 のシーン名（scSelect のステージ名テキスト）。9, 10 のシーンはまだない
-	public static readonly string[] STAGE_NAMES = { "c00Num", "c01Col", "C02Abc", "c03OnOff", "c04Yonsumi", "c05Gazou", "c06Kaiten", "c07Takasa", "c08Stage", "c09Stage" };
+	public static readonly string[] STAGE_NAMES = { "c00Num", "c01Col", "c02Abc", "c03OnOff", "c04Yonsumi", "c05Gazou", "c06Kaiten", "c07Takasa", "c08Stage", "c09Stage" };
 
 	static List<GameObject> objs;
 
@@ -95,8 +95,8 @@ public static class Scenes
 				Btns(col.PushButtonCheck);
 				break;
 
-			case "C02Abc":
-				C02Abc abc = Add<C02Abc>(name);
+			case "c02Abc":
+				c02Abc abc = Add<c02Abc>(name);
 				abc.objCom = objCom;
 				for (int i = 0; i < 4; i++)
 				{

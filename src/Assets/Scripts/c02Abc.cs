@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using UnityEngine.SceneManagement;
-public class C02Abc : MonoBehaviour
+public class c02Abc : MonoBehaviour
 {
 	public GameObject objCom;
 
