@@ -69,7 +69,7 @@ public class cCom : MonoBehaviour
 	public void PushButtonMigi()
 	{
 		intWallNo++;
-		if (intWallNo >4)
+		if (intWallNo > WALL_HIDARI)
 		{
 			intWallNo = WALL_MAE;
 		}
