@@ -88,22 +88,22 @@ public class cSelect : MonoBehaviour
 	void SeikaiButtonInteractable(int intButton)
 	{
 		GameObject objButton = buttonStage[intButton];
-		GameObject objButtonBef = buttonStage[intButton + 1];
+		GameObject objButtonNext = buttonStage[intButton + 1];
 		if (intButton == 0)
 		{
 			objButton.GetComponent<Button>().interactable = true;
 		}
 		if (intSeikaiFlag[intButton] == 1)
 		{
-			objButtonBef.GetComponent<Button>().interactable = true;
+			objButtonNext.GetComponent<Button>().interactable = true;
 		}
 		else
 		{
-			objButtonBef.GetComponent<Button>().interactable = false;
+			objButtonNext.GetComponent<Button>().interactable = false;
 		}
 		if(strTaikenban == "1" && intButton >= 2)
 		{
-			objButtonBef.GetComponent<Button>().interactable = false;
+			objButtonNext.GetComponent<Button>().interactable = false;
 		}
 	}
 
